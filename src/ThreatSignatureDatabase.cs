@@ -9,7 +9,12 @@ public sealed class ThreatSignatureDatabase
     /// Lookups ignore hex letter case, so upper- and lower-case hash strings match the same entry.
     /// </summary>
     private static readonly IReadOnlyDictionary<string, string> Sha256Signatures =
-        new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            ["275a021bbfb6489e54d471899f7db9d1663fc695ec2fe2a2c4538aabf651fd0f"] = EicarThreatName
+        };
+
+    private const string EicarThreatName = "EICAR antivirus test file (harmless detection test; not a real virus)";
 
     private const string EicarTestString = "X5O!P%@AP[4\\PZX54(P^)7CC)7}$EICAR-STANDARD-ANTIVIRUS-TEST-FILE!$H+H*";
 
@@ -39,7 +44,7 @@ public sealed class ThreatSignatureDatabase
     public string? MatchContent(ReadOnlySpan<byte> content)
     {
         if (IsEicarTestFile(content))
-            return "EICAR antivirus test file (harmless detection test; not a real virus)";
+            return EicarThreatName;
         return null;
     }
 }

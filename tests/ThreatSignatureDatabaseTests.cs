@@ -22,4 +22,13 @@ public class ThreatSignatureDatabaseTests
         Assert.Null(database.MatchContent([.. Eicar, (byte)'\n']));
         Assert.Null(database.MatchContent("hello"u8));
     }
+
+    [Fact]
+    public void MatchHashFindsEicarInEitherCase()
+    {
+        var name = database.MatchContent(Eicar);
+        Assert.Equal(name, database.MatchHash(ThreatSignatureDatabase.ComputeSha256(Eicar)));
+        Assert.Equal(name, database.MatchHash(EicarSha256));
+        Assert.Null(database.MatchHash(ThreatSignatureDatabase.ComputeSha256("hello"u8)));
+    }
 }
